@@ -1,0 +1,260 @@
+using UnityEngine;
+using System.Collections;
+/// <summary>
+/// Clears floor cubes that have rigidbodies, then lowers every hanging cube one layer together
+/// under a shared parent, re-registers them in the grid and hands the turn back.
+/// </summary>
+[System.Serializable]
+public class Murderer : MonoBehaviour
+{
+    public CreateBricks createBricks;
+    public bool allMurdered;
+    public TakeTurns takeTurns;
+    public bool movingOn;
+    public Transform MovingPapa;
+    public bool allowPapa;
+    public bool papaReporting;
+    public Transform[] anArray;
+    public virtual void  Start ()
+    {
+        GameObject left = GameObject.Find("GameObject");
+        createBricks = (CreateBricks) left.GetComponent("CreateBricks");
+        takeTurns = (TakeTurns) left.GetComponent("TakeTurns");
+    }
+    public virtual void  Update ()
+    {
+        Execute();
+        // A new coroutine starts on every frame. Gtfo does nothing until papaReporting is set, and
+        // nothing in this class resets it.
+        StartCoroutine(Gtfo());
+        // The shared parent is made again after Gtfo destroys it, at position (0, 0, 1), one layer
+        // above the floor.
+        if (MovingPapa == null)
+        {
+            MovingPapa = (new GameObject("MovingPapa")).transform;
+            int xpos = 0;
+            Vector3 pos = MovingPapa.transform.position;
+            float xposition = pos.x = xpos;
+            Vector3 position = MovingPapa.transform.position = pos;
+            int ypos = 0;
+            Vector3 pos1 = MovingPapa.transform.position;
+            float yposition = pos1.y = ypos;
+            Vector3 position1 = MovingPapa.transform.position = pos1;
+            int zpos = 1;
+            Vector3 pos2 = MovingPapa.transform.position;
+            float zposition = pos2.z = zpos;
+            Vector3 position2 = MovingPapa.transform.position = pos2;
+        }
+    }
+    public virtual IEnumerator  JustACoroutine ()
+    {
+        bool tf = true;
+        if (takeTurns.machineTurn == tf && !takeTurns.playerTurn)
+        {
+            if (takeTurns.machineTurn)
+            {
+                // The wait runs before the floor is scanned. Only floor cubes that carry a
+                // Rigidbody are removed, and their slots are cleared.
+                yield return new WaitForSeconds(7);
+                for (int y = 0; y < 50; y ++)
+                {
+                    for (int x = 0; x < 50; x ++)
+                    {
+                        if (createBricks.globalArray[x,y,0] != null && createBricks.globalArray[x,y,0].gameObject.GetComponent(typeof(Rigidbody)) != null)
+                        {
+                            Destroy(createBricks.globalArray[x,y,0].gameObject);
+                            createBricks.globalArray[x,y,0] = null;
+                        }
+                    }
+                }
+                yield return StartCoroutine(Movement());
+            }
+        }
+        yield return null;
+    }
+    public virtual IEnumerator  Movement ()
+    {
+        bool tf = false;
+        if (!tf)
+        {
+            for (int x = 0; x < 50; x ++)
+            {
+                for (int y = 0; y < 50; y ++)
+                {
+                    // Layer 0 is skipped because only cubes above the floor can fall. The outer
+                    // loop variable x is used as the first grid index, which means the scan runs
+                    // across the array's first dimension on the inner loop.
+                    for (int z = 1; z < 10; z ++)
+                    {
+                        if (createBricks.globalArray[y,x,z] != null)
+                        {
+                            if (createBricks.globalArray[y,x,z].position.z != 0 && takeTurns.machineTurn && !takeTurns.playerTurn)
+                            {
+                                if (createBricks.globalArray[(int)createBricks.globalArray[y,x,z].position.x, (int)createBricks.globalArray[y,x,z].position.y, 0] == null)
+                                {
+                                    // Every cube that hangs over an empty floor slot is put under
+                                    // MovingPapa so they all descend as one. The rescan inside
+                                    // runs only if parenting did not take.
+                                    createBricks.globalArray[y,x,z].parent = MovingPapa;
+                                    if (createBricks.globalArray[y,x,z].parent != MovingPapa)
+                                    {
+                                        for (int kY = 0; kY < 50; kY ++)
+                                        {
+                                            for (int kX = 0; kX < 50; kX ++)
+                                            {
+                                                for (int kZ = 1; kZ < 10; kZ ++)
+                                                {
+                                                    if (createBricks.globalArray[kX,kY,kZ] != null)
+                                                    {
+                                                        if (createBricks.globalArray[kX,kY,kZ].position.z != 0 && takeTurns.machineTurn && !takeTurns.playerTurn)
+                                                        {
+                                                            if (createBricks.globalArray[(int)createBricks.globalArray[kX,kY,kZ].position.x, (int)createBricks.globalArray[kX,kY,kZ].position.y, 0] == null)
+                                                            {
+                                                                createBricks.globalArray[kX,kY,kZ].parent = MovingPapa;
+                                                            }
+                                                        }
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            // The result includes MovingPapa itself, and OnceMore skips it by name.
+            anArray = MovingPapa.gameObject.GetComponentsInChildren<Transform>() as Transform[];
+            tf = true;
+        }
+        if (tf)
+        {
+            // Execute starts lowering the group on the next frame.
+            allowPapa = true;
+        }
+        yield break;
+    }
+    public virtual void  OnceMore ()
+    {
+        foreach(Transform t in anArray)
+        {
+            if (t != null && t.gameObject.name != "MovingPapa")
+            {
+                // A cube that reached the floor gets floor behaviours and its floor slot, and its
+                // layer-4 slot is cleared.
+                if (t.position.z == 0)
+                {
+                    t.gameObject.AddComponent("SingleCube");
+                    t.gameObject.AddComponent("Detector");
+                    createBricks.globalArray[(int)t.position.x, (int)t.position.y, 0] = t;
+                    createBricks.globalArray[(int)t.position.x, (int)t.position.y, 4] = null;
+                    // A replacement cube is spawned at layer 4 only when the cube lies outside the
+                    // height bands: x 1 to 3 and 11 to 13 above highPoint1, x 4 to 10 above
+                    // highPoint2. Because && binds tighter than ||, each band is checked as its
+                    // own group.
+                    if (t.position.x > 0 && t.position.x < 4 && t.position.y > createBricks.highPoint1 || t.position.x > 3 && t.position.x < 11 && t.position.y > createBricks.highPoint2 || t.position.x > 10 && t.position.x < 14 && t.position.y > createBricks.highPoint1)
+                    {
+                    }
+                    else
+                    {
+                        CreateCube(t.transform.position);
+                    }
+                }
+                else
+                {
+                    // Cubes left higher up are written into the slot for their new layer. Their
+                    // old upper slot is not cleared here.
+                    if (t.position.z == 1)
+                    {
+                        createBricks.globalArray[(int)t.position.x, (int)t.position.y, 1] = t;
+                    }
+                    else
+                    {
+                        if (t.position.z == 2)
+                        {
+                            createBricks.globalArray[(int)t.position.x, (int)t.position.y, 2] = t;
+                        }
+                        else
+                        {
+                            if (t.position.z == 3)
+                            {
+                                createBricks.globalArray[(int)t.position.x, (int)t.position.y, 3] = t;
+                            }
+                            else
+                            {
+                                if (t.position.z == 4)
+                                {
+                                    createBricks.globalArray[(int)t.position.x, (int)t.position.y, 4] = t;
+                                    print("sure about that?");
+                                }
+                                else
+                                {
+                                    print("probably no");
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+    public virtual IEnumerator  Gtfo ()
+    {
+        bool rep = true;
+        if (papaReporting == rep)
+        {
+            // The children are detached before the parent is destroyed, so the cubes survive.
+            // Update then builds a new parent on the next frame.
+            MovingPapa.DetachChildren();
+            Destroy(MovingPapa.gameObject);
+            yield return takeTurns.StartCoroutine(takeTurns.ReturnTurns());
+        }
+    }
+    public virtual void  Execute ()
+    {
+        if (allowPapa)
+        {
+            MovingPapa.gameObject.transform.Translate(0, 0, - 3 * Time.deltaTime);
+            // Moving the whole group down by one unit makes every child fall one layer. The 0.01
+            // margin and the snap to 0 are there so the children land on whole-number z values,
+            // which the grid checks in OnceMore need.
+            if (MovingPapa.gameObject.transform.position.z > 0.01F)
+            {
+            }
+            else
+            {
+                int ap = 0;
+                Vector3 pos = MovingPapa.gameObject.transform.position;
+                float amovingPapaPos = pos.z = ap;
+                Vector3 amovingPapa = MovingPapa.gameObject.transform.position = pos;
+                OnceMore();
+                papaReporting = true;
+                allowPapa = false;
+            }
+        }
+    }
+    public virtual void  CreateCube (Vector3 cubePosition)
+    {
+        GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+        // A random grey between 150 and 225 is used for all three channels. For example, 180 gives
+        // about 0.71 in each channel.
+        float col = (float) Random.Range((float) 150, (float) 225);
+        cube.renderer.material.color = new Color(col / 255, col / 255, col / 255);
+        createBricks.RuntimeRandom(cube);
+        float xpos = cubePosition.x;
+        Vector3 pos = cube.transform.position;
+        float cubeX = pos.x = xpos;
+        Vector3 cube1 = cube.transform.position = pos;
+        float ypos = cubePosition.y;
+        Vector3 pos1 = cube.transform.position;
+        float cubeY = pos1.y = ypos;
+        Vector3 cube2 = cube.transform.position = pos1;
+        int zpos = 4;
+        Vector3 pos2 = cube.transform.position;
+        float cubeZ = pos2.z = zpos;
+        Vector3 cube3 = cube.transform.position = pos2;
+        // New cubes always start in layer 4 at the given x and y.
+        createBricks.globalArray[(int)cubePosition.x, (int)cubePosition.y, 4] = cube.transform;
+    }
+}
