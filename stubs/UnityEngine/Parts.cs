@@ -71,8 +71,7 @@ namespace UnityEngine
 
 	public enum RigidbodyInterpolation
 	{
-		None,
-		Interpolate
+		Interpolate = 1
 	}
 
 	public enum PrimitiveType
