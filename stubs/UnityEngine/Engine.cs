@@ -281,6 +281,7 @@ namespace UnityEngine
 				Vector3 velocity = body.velocity;
 				velocity.y += Gravity * Time.deltaTime;
 				BoxCollider own = body.collider as BoxCollider;
+				List<BoxCollider> obstacles = own != null && own.enabled ? boxes : new List<BoxCollider>();
 				foreach (int axis in new[] { 1, 0, 2 })
 				{
 					Vector3 from = body.transform.position, to = from;
@@ -290,7 +291,7 @@ namespace UnityEngine
 						continue;
 					}
 					body.transform.position = to;
-					List<BoxCollider> hits = own != null && own.enabled ? boxes.FindAll(other => !ReferenceEquals(other, own) && Overlap(own, other) > 0.001f) : new List<BoxCollider>();
+					List<BoxCollider> hits = obstacles.FindAll(other => !ReferenceEquals(other, own) && Overlap(own, other) > 0.001f);
 					foreach (BoxCollider other in hits)
 					{
 						touchingNow.Add(other.serial < own.serial ? (other.gameObject, body.gameObject) : (body.gameObject, other.gameObject));
