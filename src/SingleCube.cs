@@ -188,7 +188,7 @@ public class SingleCube : MonoBehaviour
 
     public void GroundHit()
     {
-        if(gameObject.name == "Cube")
+        if(gameObject.name == "GreyCube")
         {
             Destroy(gameObject);
         }
