@@ -23,7 +23,7 @@ public class AetherMeter : MonoBehaviour
 	{
 		// 89/255, 121/255, 221/255 is about (0.35, 0.47, 0.87), the same blue as the hover preview
 		// cube in Clicker.
-		base.renderer.material.color = new Color(((float)89 / 255), ((float)121 / 255), ((float)221 / 255));
+		base.renderer.material.color = new Color(89F / 255, 121F / 255, 221F / 255);
 		this.ShowValue();
 	}
 	

@@ -30,15 +30,15 @@ public class Clicker : MonoBehaviour
 		Shader shader = Shader.Find("Transparent/Diffuse");
 		this.cube1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
 		this.cube1.name = "TemporaryCube";
-		this.cube1.renderer.material.color = new Color(((float)89 / 255), ((float)121 / 255), ((float)221 / 255));
+		this.cube1.renderer.material.color = new Color(89F / 255, 121F / 255, 221F / 255);
 		GameObject gameObject2;
 		Color color = this.cube1.renderer.material.color;
-		color.a = ((float)100 / 255);
+		color.a = 100F / 255;
 		this.cube1.renderer.material.color = color;
 		this.cube1.renderer.material.shader = shader;
 		// Preview sits at the Clicker's position plus 0.5 on y, the same place a click would put
 		// the real cube.
-		this.cube1.transform.position = new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + 0.5F, ((Component)this).transform.position.z);
+		this.cube1.transform.position = new Vector3(this.transform.position.x, this.transform.position.y + 0.5F, this.transform.position.z);
 		// Preview collider is off so it never blocks the mouse ray to this Clicker.
 		this.cube1.collider.enabled = false;
 		this.cube1.renderer.enabled = false;
@@ -50,13 +50,13 @@ public class Clicker : MonoBehaviour
 	{
 		// Casting y-0.5 and y+0.5 to int indexes the cell below and above; positions must stay
 		// within 0..49 or the array index throws.
-		if (this.createBricks.globalArray[((int)((Component)this).transform.position.x), ((int)(((Component)this).transform.position.y - 0.5F)), ((int)((Component)this).transform.position.z)] == null || this.createBricks.globalArray[((int)((Component)this).transform.position.x), ((int)(((Component)this).transform.position.y - 0.5F)), ((int)((Component)this).transform.position.z)] != null && this.createBricks.globalArray[((int)((Component)this).transform.position.x), ((int)(((Component)this).transform.position.y - 0.5F)), ((int)((Component)this).transform.position.z)].gameObject.GetComponent(typeof(Rigidbody)) != null || this.createBricks.globalArray[((int)((Component)this).transform.position.x), ((int)(((Component)this).transform.position.y + 0.5F)), ((int)((Component)this).transform.position.z)] != null)
+		if (this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y - 0.5F), (int)this.transform.position.z] == null || this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y - 0.5F), (int)this.transform.position.z] != null && this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y - 0.5F), (int)this.transform.position.z].gameObject.GetComponent(typeof(Rigidbody)) != null || this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y + 0.5F), (int)this.transform.position.z] != null)
 		{
-			((Component)this).gameObject.collider.enabled = false;
+			this.gameObject.collider.enabled = false;
 		}
 		else
 		{
-			((Component)this).gameObject.collider.enabled = true;
+			this.gameObject.collider.enabled = true;
 		}
 	}
 	
@@ -67,18 +67,18 @@ public class Clicker : MonoBehaviour
 		if (this.takeTurns.playerTurn && !this.takeTurns.machineTurn && this.aetherMeter.aetherCurrent > 0 && this.createBricks.okPlay && !this.takeTurns.defeat)
 		{
 			GameObject gameObject1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-			float float1 = UnityEngine.Random.Range((float)150, (float)225);
+			float float1 = UnityEngine.Random.Range(150F, 225F);
 			gameObject1.renderer.material.color = new Color(float1 / 255, float1 / 255, float1 / 255);
 			// May recolour and rename the cube to a rare kind, with better odds than at level
 			// build.
 			this.createBricks.GenericRandom(gameObject1);
-			gameObject1.transform.position = new Vector3(((Component)this).transform.position.x, ((Component)this).transform.position.y + ((float)1 / 2), ((Component)this).transform.position.z);
+			gameObject1.transform.position = new Vector3(this.transform.position.x, this.transform.position.y + 0.5F, this.transform.position.z);
 			// Registered in globalArray before the next Clicker is made, so that Clicker's Update
 			// sees this cell as filled.
-			this.createBricks.globalArray[((int)((Component)this).transform.position.x), ((int)(((Component)this).transform.position.y + ((float)1 / 2))), ((int)((Component)this).transform.position.z)] = gameObject1.transform;
+			this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y + 0.5F), (int)this.transform.position.z] = gameObject1.transform;
 			// Only cubes in the front row (z == 0) get SingleCube and Detector, as FrontLayer does
 			// at start.
-			if (((Component)this).transform.position.z == 0)
+			if (this.transform.position.z == 0)
 			{
 				gameObject1.AddComponent("SingleCube");
 				gameObject1.AddComponent("Detector");
@@ -88,8 +88,8 @@ public class Clicker : MonoBehaviour
 			gameObject2.AddComponent("BoxCollider");
 			gameObject2.AddComponent("Clicker");
 			// Collider is 1 by 0.05 by 1, a flat pad on the cube's top face.
-			RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, ((float)5 / 100), 1));
-			gameObject2.transform.position = new Vector3(gameObject1.transform.position.x, gameObject1.transform.position.y + ((float)1 / 2), gameObject1.transform.position.z);
+			RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, 0.05F, 1));
+			gameObject2.transform.position = new Vector3(gameObject1.transform.position.x, gameObject1.transform.position.y + 0.5F, gameObject1.transform.position.z);
 			this.aetherMeter.aetherCurrent = this.aetherMeter.aetherCurrent - 1;
 			this.aetherMeter.NewValue();
 		}

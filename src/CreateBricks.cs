@@ -60,9 +60,9 @@ public class CreateBricks : MonoBehaviour
 					gameObject1 = new GameObject("Clicker");
 					gameObject1.AddComponent("BoxCollider");
 					gameObject1.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject1.collider, "size", new Vector3(1, ((float)5 / 100), 1));
+					RuntimeServices.SetProperty(gameObject1.collider, "size", new Vector3(1, 0.05F, 1));
 					// y = highPoint1 + 2 - 1.5 = 7.5, the top face of the cube at y = 7.
-					gameObject1.transform.position = new Vector3(k, j - ((float)3 / 2), i);
+					gameObject1.transform.position = new Vector3(k, j - 1.5F, i);
 				}
 				for (int l = 11; l < 14; l++)
 				{
@@ -70,8 +70,8 @@ public class CreateBricks : MonoBehaviour
 					gameObject2 = new GameObject("Clicker");
 					gameObject2.AddComponent("BoxCollider");
 					gameObject2.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, ((float)5 / 100), 1));
-					gameObject2.transform.position = new Vector3(l, j - ((float)3 / 2), i);
+					RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, 0.05F, 1));
+					gameObject2.transform.position = new Vector3(l, j - 1.5F, i);
 				}
 			}
 			// Single pass as above; the pad lands at 10 + 2 - 1.5 = 10.5, atop the middle wall.
@@ -83,8 +83,8 @@ public class CreateBricks : MonoBehaviour
 					gameObject3 = new GameObject("Clicker");
 					gameObject3.AddComponent("BoxCollider");
 					gameObject3.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject3.collider, "size", new Vector3(1, ((float)5 / 100), 1));
-					gameObject3.transform.position = new Vector3(n, m - ((float)3 / 2), i);
+					RuntimeServices.SetProperty(gameObject3.collider, "size", new Vector3(1, 0.05F, 1));
+					gameObject3.transform.position = new Vector3(n, m - 1.5F, i);
 				}
 			}
 			for (int i1 = 1; i1 < this.highPoint1 + 1; i1++)
@@ -93,7 +93,7 @@ public class CreateBricks : MonoBehaviour
 				{
 					// Grey shade is random in 150..225 of 255, so plain cubes vary slightly.
 					GameObject gameObject4 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float1 = UnityEngine.Random.Range((float)150, (float)225);
+					float float1 = UnityEngine.Random.Range(150F, 225F);
 					gameObject4.renderer.material.color = new Color(float1 / 255, float1 / 255, float1 / 255);
 					this.RuntimeRandom(gameObject4);
 					gameObject4.transform.position = new Vector3(j1, i1, i);
@@ -102,7 +102,7 @@ public class CreateBricks : MonoBehaviour
 				for (int k1 = 11; k1 < 14; k1++)
 				{
 					GameObject gameObject5 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float2 = UnityEngine.Random.Range((float)150, (float)225);
+					float float2 = UnityEngine.Random.Range(150F, 225F);
 					gameObject5.renderer.material.color = new Color(float2 / 255, float2 / 255, float2 / 255);
 					this.RuntimeRandom(gameObject5);
 					gameObject5.transform.position = new Vector3(k1, i1, i);
@@ -114,7 +114,7 @@ public class CreateBricks : MonoBehaviour
 				for (int m1 = 4; m1 < 11; m1++) 
 				{
 					GameObject gameObject6 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float3 = UnityEngine.Random.Range((float)150, (float)225);
+					float float3 = UnityEngine.Random.Range(150F, 225F);
 					gameObject6.renderer.material.color = new Color(float3 / 255, float3 / 255, float3 / 255);
 					this.RuntimeRandom(gameObject6);
 					gameObject6.transform.position = new Vector3(m1, l1, i);
@@ -150,7 +150,7 @@ public class CreateBricks : MonoBehaviour
 		}
 		else
 		{
-			((UnityEngine.Object)this.globalArray[num1, num2, num3].gameObject).name = "Arbeiten";
+			this.globalArray[num1, num2, num3].gameObject.name = "Arbeiten";
 			this.globalArray[num1, num2, num3].gameObject.renderer.material.color = Color.red;
 		}
 	}
@@ -266,7 +266,7 @@ public class CreateBricks : MonoBehaviour
 			{
 				if (this.globalArray[i, j, 0] != null)
 				{
-					((UnityEngine.Object)this.globalArray[i, j, 0].gameObject).name = "Alayer";
+					this.globalArray[i, j, 0].gameObject.name = "Alayer";
 					this.globalArray[i, j, 0].gameObject.AddComponent("SingleCube");
 					this.globalArray[i, j, 0].gameObject.AddComponent("Detector");
 					this.globalArray[i, j, 0].gameObject.AddComponent("ShowArrayPosition");

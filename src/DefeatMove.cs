@@ -27,12 +27,12 @@ public class DefeatMove : MonoBehaviour
 	{
 		if (this.takeTurns.defeat)
 		{
-			((Component)this).transform.position = UnityEngine.Vector3.Lerp(((Component)this).transform.position, new Vector3(this.pos, ((Component)this).transform.position.y, ((Component)this).transform.position.z), UnityEngine.Time.deltaTime);
-			if (!(((Component)this).transform.position.x > ((float)50 / 100)))
+			this.transform.position = Vector3.Lerp(this.transform.position, new Vector3(this.pos, this.transform.position.y, this.transform.position.z), Time.deltaTime);
+			if (!(this.transform.position.x > 0.5F))
 			{
-				if (UnityEngine.Input.GetMouseButtonDown(0) || UnityEngine.Input.GetMouseButtonDown(1) || UnityEngine.Input.GetMouseButtonDown(2))
+				if (Input.GetMouseButtonDown(0) || Input.GetMouseButtonDown(1) || Input.GetMouseButtonDown(2))
 				{
-					UnityEngine.Application.LoadLevel(0);
+					Application.LoadLevel(0);
 				}
 			}
 		}

@@ -38,29 +38,29 @@ public class FallenVoxels : MonoBehaviour
 	public virtual void OnCollisionEnter(Collision collision)
 	{
 		// Grey cubes that carry a rare colour are kept rather than destroyed.
-		if (((UnityEngine.Object)collision.gameObject).name == "GreyCube" && collision.gameObject.renderer.material.color != Color.red && collision.gameObject.renderer.material.color != Color.blue && collision.gameObject.renderer.material.color != Color.green && collision.gameObject.renderer.material.color != Color.cyan)
+		if (collision.gameObject.name == "GreyCube" && collision.gameObject.renderer.material.color != Color.red && collision.gameObject.renderer.material.color != Color.blue && collision.gameObject.renderer.material.color != Color.green && collision.gameObject.renderer.material.color != Color.cyan)
 		{
-			UnityEngine.Object.Destroy(collision.gameObject);
+			Destroy(collision.gameObject);
 		}
-		else if (((UnityEngine.Object)collision.gameObject).name == "RedCube")
+		else if (collision.gameObject.name == "RedCube")
 		{
 			this.fearLove.flValue = this.fearLove.flValue - 50;
-			UnityEngine.Object.Destroy(collision.gameObject);
+			Destroy(collision.gameObject);
 			this.detectShit = true;
 		}
-		else if (((UnityEngine.Object)collision.gameObject).name == "CyanCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
+		else if (collision.gameObject.name == "CyanCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
 		{
 			this.fearLove.flValue = this.fearLove.flValue + 40;
 			((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided = true;
 			this.detectShit = true;
 		}
-		else if (((UnityEngine.Object)collision.gameObject).name == "BlueCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
+		else if (collision.gameObject.name == "BlueCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
 		{
 			this.fearLove.flValue = this.fearLove.flValue + 20;
 			((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided = true;
 			this.detectShit = true;
 		}
-		else if (((UnityEngine.Object)collision.gameObject).name == "GreenCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
+		else if (collision.gameObject.name == "GreenCube" && !((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided)
 		{
 			this.fearLove.flValue = this.fearLove.flValue + 80;
 			((Detector)collision.gameObject.collider.GetComponent(typeof(Detector))).hasCollided = true;

@@ -15,18 +15,18 @@ public class MoiMove : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		this.pos = ((Component)this).transform.position.x + 100;
+		this.pos = this.transform.position.x + 100;
 	}
 	
 	public virtual void Update()
 	{
-		if (!(UnityEngine.Time.realtimeSinceStartup < ((float)43 / 10)))
+		if (!(Time.realtimeSinceStartup < 4.3F))
 		{
-			((Component)this).transform.position = UnityEngine.Vector3.Lerp(((Component)this).transform.position, new Vector3(this.pos, ((Component)this).transform.position.y, ((Component)this).transform.position.z), UnityEngine.Time.deltaTime);
+			this.transform.position = Vector3.Lerp(this.transform.position, new Vector3(this.pos, this.transform.position.y, this.transform.position.z), Time.deltaTime);
 		}
-		if (!(((Component)this).transform.position.x < 50))
+		if (!(this.transform.position.x < 50))
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			Destroy(this.gameObject);
 		}
 	}
 	

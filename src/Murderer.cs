@@ -125,7 +125,7 @@ public class Murderer : MonoBehaviour
                 }
             }
             // The result includes MovingPapa itself, and OnceMore skips it by name.
-            anArray = MovingPapa.gameObject.GetComponentsInChildren<Transform>() as Transform[];
+            anArray = MovingPapa.gameObject.GetComponentsInChildren<Transform>();
             tf = true;
         }
         if (tf)
@@ -239,7 +239,7 @@ public class Murderer : MonoBehaviour
         GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
         // A random grey between 150 and 225 is used for all three channels. For example, 180 gives
         // about 0.71 in each channel.
-        float col = (float) Random.Range((float) 150, (float) 225);
+        float col = Random.Range(150F, 225F);
         cube.renderer.material.color = new Color(col / 255, col / 255, col / 255);
         createBricks.RuntimeRandom(cube);
         float xpos = cubePosition.x;

@@ -155,7 +155,7 @@ public class SingleCube : MonoBehaviour
             {
                 // Adds a Rigidbody only when there is none, so a brick reached by a second walk
                 // keeps its body and only has its mass set again.
-                if(((Rigidbody)createBricks.globalArray[(int)gameObject.transform.position.x,(int)counter,(int)gameObject.transform.position.z].gameObject.GetComponent(typeof(Rigidbody))) == null)
+                if(createBricks.globalArray[(int)gameObject.transform.position.x,(int)counter,(int)gameObject.transform.position.z].gameObject.GetComponent(typeof(Rigidbody)) == null)
                 {
                     createBricks.globalArray[(int)gameObject.transform.position.x, (int)counter, (int)gameObject.transform.position.z].gameObject.AddComponent(typeof(Rigidbody));
                 }
