@@ -31,7 +31,6 @@ public class Clicker : MonoBehaviour
 		this.cube1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
 		this.cube1.name = "TemporaryCube";
 		this.cube1.renderer.material.color = new Color(89F / 255, 121F / 255, 221F / 255);
-		GameObject gameObject2;
 		Color color = this.cube1.renderer.material.color;
 		color.a = 100F / 255;
 		this.cube1.renderer.material.color = color;
@@ -42,7 +41,7 @@ public class Clicker : MonoBehaviour
 		// Preview collider is off so it never blocks the mouse ray to this Clicker.
 		this.cube1.collider.enabled = false;
 		this.cube1.renderer.enabled = false;
-		gameObject2 = GameObject.Find("AetherMeter");
+		GameObject gameObject2 = GameObject.Find("AetherMeter");
 		this.aetherMeter = (AetherMeter)gameObject2.GetComponent("AetherMeter");
 	}
 	
@@ -83,8 +82,7 @@ public class Clicker : MonoBehaviour
 				gameObject1.AddComponent("SingleCube");
 				gameObject1.AddComponent("Detector");
 			}
-			GameObject gameObject2 = null;
-			gameObject2 = new GameObject("Clicker");
+			GameObject gameObject2 = new GameObject("Clicker");
 			gameObject2.AddComponent("BoxCollider");
 			gameObject2.AddComponent("Clicker");
 			// Collider is 1 by 0.05 by 1, a flat pad on the cube's top face.

@@ -56,8 +56,7 @@ public class CreateBricks : MonoBehaviour
 			{
 				for (int k = 1; k < 4; k++)
 				{
-					GameObject gameObject1 = null;
-					gameObject1 = new GameObject("Clicker");
+					GameObject gameObject1 = new GameObject("Clicker");
 					gameObject1.AddComponent("BoxCollider");
 					gameObject1.AddComponent("Clicker");
 					RuntimeServices.SetProperty(gameObject1.collider, "size", new Vector3(1, 0.05F, 1));
@@ -66,8 +65,7 @@ public class CreateBricks : MonoBehaviour
 				}
 				for (int l = 11; l < 14; l++)
 				{
-					GameObject gameObject2 = null;
-					gameObject2 = new GameObject("Clicker");
+					GameObject gameObject2 = new GameObject("Clicker");
 					gameObject2.AddComponent("BoxCollider");
 					gameObject2.AddComponent("Clicker");
 					RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, 0.05F, 1));
@@ -79,8 +77,7 @@ public class CreateBricks : MonoBehaviour
 			{
 				for (int n = 4; n < 11; n++)
 				{
-					GameObject gameObject3 = null;
-					gameObject3 = new GameObject("Clicker");
+					GameObject gameObject3 = new GameObject("Clicker");
 					gameObject3.AddComponent("BoxCollider");
 					gameObject3.AddComponent("Clicker");
 					RuntimeServices.SetProperty(gameObject3.collider, "size", new Vector3(1, 0.05F, 1));

@@ -32,9 +32,8 @@ public class MoveCubes : MonoBehaviour
     }
     public virtual void  Update ()
     {
-        bool tf = true;
         // Movement happens only while the machine has the turn and the player does not.
-        if (takeTurns.machineTurn == tf && !takeTurns.playerTurn)
+        if (takeTurns.machineTurn && !takeTurns.playerTurn)
         {
             // A cube already on the floor does nothing more in this script.
             if (transform.position.z != 0)
@@ -55,10 +54,9 @@ public class MoveCubes : MonoBehaviour
                         }
                         else
                         {
-                            int zp = 0;
                             Vector3 pos = transform.position;
-                            float t1pos = pos.z = zp;
-                            Vector3 t1 = transform.position = pos;
+                            pos.z = 0;
+                            transform.position = pos;
                             // Once landed, the cube gets its floor behaviours and takes the floor
                             // slot. This script then disables itself so the cube is never moved
                             // again.
@@ -81,10 +79,9 @@ public class MoveCubes : MonoBehaviour
                             }
                             else
                             {
-                                int oz = 1;
                                 Vector3 pos = transform.position;
-                                float t2pos = pos.z = oz;
-                                Vector3 t2 = transform.position = pos;
+                                pos.z = 1;
+                                transform.position = pos;
                                 createBricks.globalArray[(int)transform.position.x, (int)transform.position.y, 1] = transform;
                             }
                         }
@@ -98,10 +95,9 @@ public class MoveCubes : MonoBehaviour
                                 }
                                 else
                                 {
-                                    int tz = 2;
                                     Vector3 pos = transform.position;
-                                    float t3pos = pos.z = tz;
-                                    Vector3 t3 = transform.position = pos;
+                                    pos.z = 2;
+                                    transform.position = pos;
                                     createBricks.globalArray[(int)transform.position.x, (int)transform.position.y, 2] = transform;
                                 }
                             }
@@ -115,10 +111,9 @@ public class MoveCubes : MonoBehaviour
                                     }
                                     else
                                     {
-                                        int fz = 3;
                                         Vector3 pos = transform.position;
-                                        float t4pos = pos.z = fz;
-                                        Vector3 t4 = transform.position = pos;
+                                        pos.z = 3;
+                                        transform.position = pos;
                                         createBricks.globalArray[(int)transform.position.x, (int)transform.position.y, 3] = transform;
                                     }
                                 }

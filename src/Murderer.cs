@@ -32,24 +32,12 @@ public class Murderer : MonoBehaviour
         if (MovingPapa == null)
         {
             MovingPapa = (new GameObject("MovingPapa")).transform;
-            int xpos = 0;
-            Vector3 pos = MovingPapa.transform.position;
-            float xposition = pos.x = xpos;
-            Vector3 position = MovingPapa.transform.position = pos;
-            int ypos = 0;
-            Vector3 pos1 = MovingPapa.transform.position;
-            float yposition = pos1.y = ypos;
-            Vector3 position1 = MovingPapa.transform.position = pos1;
-            int zpos = 1;
-            Vector3 pos2 = MovingPapa.transform.position;
-            float zposition = pos2.z = zpos;
-            Vector3 position2 = MovingPapa.transform.position = pos2;
+            MovingPapa.transform.position = new Vector3(0, 0, 1);
         }
     }
     public virtual IEnumerator  JustACoroutine ()
     {
-        bool tf = true;
-        if (takeTurns.machineTurn == tf && !takeTurns.playerTurn)
+        if (takeTurns.machineTurn && !takeTurns.playerTurn)
         {
             if (takeTurns.machineTurn)
             {
@@ -201,8 +189,7 @@ public class Murderer : MonoBehaviour
     }
     public virtual IEnumerator  Gtfo ()
     {
-        bool rep = true;
-        if (papaReporting == rep)
+        if (papaReporting)
         {
             // The children are detached before the parent is destroyed, so the cubes survive.
             // Update then builds a new parent on the next frame.
@@ -224,10 +211,9 @@ public class Murderer : MonoBehaviour
             }
             else
             {
-                int ap = 0;
                 Vector3 pos = MovingPapa.gameObject.transform.position;
-                float amovingPapaPos = pos.z = ap;
-                Vector3 amovingPapa = MovingPapa.gameObject.transform.position = pos;
+                pos.z = 0;
+                MovingPapa.gameObject.transform.position = pos;
                 OnceMore();
                 papaReporting = true;
                 allowPapa = false;
@@ -242,18 +228,7 @@ public class Murderer : MonoBehaviour
         float col = Random.Range(150F, 225F);
         cube.renderer.material.color = new Color(col / 255, col / 255, col / 255);
         createBricks.RuntimeRandom(cube);
-        float xpos = cubePosition.x;
-        Vector3 pos = cube.transform.position;
-        float cubeX = pos.x = xpos;
-        Vector3 cube1 = cube.transform.position = pos;
-        float ypos = cubePosition.y;
-        Vector3 pos1 = cube.transform.position;
-        float cubeY = pos1.y = ypos;
-        Vector3 cube2 = cube.transform.position = pos1;
-        int zpos = 4;
-        Vector3 pos2 = cube.transform.position;
-        float cubeZ = pos2.z = zpos;
-        Vector3 cube3 = cube.transform.position = pos2;
+        cube.transform.position = new Vector3(cubePosition.x, cubePosition.y, 4);
         // New cubes always start in layer 4 at the given x and y.
         createBricks.globalArray[(int)cubePosition.x, (int)cubePosition.y, 4] = cube.transform;
     }

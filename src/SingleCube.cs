@@ -90,10 +90,9 @@ public class SingleCube : MonoBehaviour
     /// </summary>
     public void OnMouseUpAsButton()
     {
-        bool playerOK = true;
         // Only energy above zero is checked before the cost is taken, so the balance can go
         // negative. With 1 left, a green brick leaves -4.
-        if (takeTurns.playerTurn == playerOK && !takeTurns.machineTurn && !detector.hasCollided && aetherMeter.aetherCurrent > 0 && createBricks.okPlay && !takeTurns.defeat)
+        if (takeTurns.playerTurn && !takeTurns.machineTurn && !detector.hasCollided && aetherMeter.aetherCurrent > 0 && createBricks.okPlay && !takeTurns.defeat)
         {
             // The brick has no Rigidbody until it is clicked. The mass and interpolation can only
             // be set after one is added.
