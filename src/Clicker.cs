@@ -24,9 +24,9 @@ public class Clicker : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		GameObject gameObject1 = GameObject.Find("GameObject");
-		this.takeTurns = (TakeTurns)gameObject1.GetComponent("TakeTurns");
-		this.createBricks = (CreateBricks)gameObject1.GetComponent("CreateBricks");
+		GameObject gameObj = GameObject.Find("GameObject");
+		this.takeTurns = (TakeTurns)gameObj.GetComponent("TakeTurns");
+		this.createBricks = (CreateBricks)gameObj.GetComponent("CreateBricks");
 		Shader shader = Shader.Find("Transparent/Diffuse");
 		this.cube1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
 		this.cube1.name = "TemporaryCube";
@@ -41,8 +41,8 @@ public class Clicker : MonoBehaviour
 		// Preview collider is off so it never blocks the mouse ray to this Clicker.
 		this.cube1.collider.enabled = false;
 		this.cube1.renderer.enabled = false;
-		GameObject gameObject2 = GameObject.Find("AetherMeter");
-		this.aetherMeter = (AetherMeter)gameObject2.GetComponent("AetherMeter");
+		GameObject aetherMeterObject = GameObject.Find("AetherMeter");
+		this.aetherMeter = (AetherMeter)aetherMeterObject.GetComponent("AetherMeter");
 	}
 	
 	public virtual void Update()
@@ -65,29 +65,29 @@ public class Clicker : MonoBehaviour
 		// below zero.
 		if (this.takeTurns.playerTurn && !this.takeTurns.machineTurn && this.aetherMeter.aetherCurrent > 0 && this.createBricks.okPlay && !this.takeTurns.defeat)
 		{
-			GameObject gameObject1 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-			float float1 = UnityEngine.Random.Range(150F, 225F);
-			gameObject1.renderer.material.color = new Color(float1 / 255, float1 / 255, float1 / 255);
+			GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+			float grey = UnityEngine.Random.Range(150F, 225F);
+			cube.renderer.material.color = new Color(grey / 255, grey / 255, grey / 255);
 			// May recolour and rename the cube to a rare kind, with better odds than at level
 			// build.
-			this.createBricks.GenericRandom(gameObject1);
-			gameObject1.transform.position = new Vector3(this.transform.position.x, this.transform.position.y + 0.5F, this.transform.position.z);
+			this.createBricks.GenericRandom(cube);
+			cube.transform.position = new Vector3(this.transform.position.x, this.transform.position.y + 0.5F, this.transform.position.z);
 			// Registered in globalArray before the next Clicker is made, so that Clicker's Update
 			// sees this cell as filled.
-			this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y + 0.5F), (int)this.transform.position.z] = gameObject1.transform;
+			this.createBricks.globalArray[(int)this.transform.position.x, (int)(this.transform.position.y + 0.5F), (int)this.transform.position.z] = cube.transform;
 			// Only cubes in the front row (z == 0) get SingleCube and Detector, as FrontLayer does
 			// at start.
 			if (this.transform.position.z == 0)
 			{
-				gameObject1.AddComponent("SingleCube");
-				gameObject1.AddComponent("Detector");
+				cube.AddComponent("SingleCube");
+				cube.AddComponent("Detector");
 			}
-			GameObject gameObject2 = new GameObject("Clicker");
-			gameObject2.AddComponent("BoxCollider");
-			gameObject2.AddComponent("Clicker");
+			GameObject clicker = new GameObject("Clicker");
+			clicker.AddComponent("BoxCollider");
+			clicker.AddComponent("Clicker");
 			// Collider is 1 by 0.05 by 1, a flat pad on the cube's top face.
-			RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, 0.05F, 1));
-			gameObject2.transform.position = new Vector3(gameObject1.transform.position.x, gameObject1.transform.position.y + 0.5F, gameObject1.transform.position.z);
+			RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+			clicker.transform.position = new Vector3(cube.transform.position.x, cube.transform.position.y + 0.5F, cube.transform.position.z);
 			this.aetherMeter.aetherCurrent = this.aetherMeter.aetherCurrent - 1;
 			this.aetherMeter.NewValue();
 		}

@@ -19,8 +19,8 @@ public class DefeatMove : MonoBehaviour
 	public virtual void Start()
 	{
 		this.pos = 0;
-		GameObject gameObject = GameObject.Find("GameObject");
-		this.takeTurns = (TakeTurns)gameObject.GetComponent("TakeTurns");
+		GameObject gameObj = GameObject.Find("GameObject");
+		this.takeTurns = (TakeTurns)gameObj.GetComponent("TakeTurns");
 	}
 	
 	public virtual void Update()

@@ -27,8 +27,8 @@ public class FallenVoxels : MonoBehaviour
 	{
 		this.fLove = GameObject.Find("FLValue");
 		this.fearLove = (FearLove)this.fLove.GetComponent("FearLove");
-		GameObject gameObject = GameObject.Find("GameObject");
-		this.createBricks = (CreateBricks)gameObject.GetComponent("CreateBricks");
+		GameObject gameObj = GameObject.Find("GameObject");
+		this.createBricks = (CreateBricks)gameObj.GetComponent("CreateBricks");
 	}
 	
 	public virtual void Update()

@@ -25,10 +25,10 @@ public class MoveCubes : MonoBehaviour
         velocitySpeed = Random.Range(- 4.5F, - 3.5F);
         // The turn, grid and clearing components all live on the scene object named "GameObject";
         // if it is missing, Update throws on every frame.
-        GameObject left = GameObject.Find("GameObject");
-        takeTurns = (TakeTurns) left.GetComponent("TakeTurns");
-        createBricks = (CreateBricks) left.GetComponent("CreateBricks");
-        murderer = (Murderer) left.GetComponent("Murderer");
+        GameObject gameObj = GameObject.Find("GameObject");
+        takeTurns = (TakeTurns) gameObj.GetComponent("TakeTurns");
+        createBricks = (CreateBricks) gameObj.GetComponent("CreateBricks");
+        murderer = (Murderer) gameObj.GetComponent("Murderer");
     }
     public virtual void  Update ()
     {

@@ -26,8 +26,8 @@ public class MoveTextLeft : MonoBehaviour
         aetherMeter.renderer.enabled = false;
         fearLove.renderer.enabled = false;
         flValue.renderer.enabled = false;
-        GameObject left = GameObject.Find("GameObject");
-        createBricks = (CreateBricks) left.GetComponent("CreateBricks");
+        GameObject gameObj = GameObject.Find("GameObject");
+        createBricks = (CreateBricks) gameObj.GetComponent("CreateBricks");
     }
     public virtual void  Start ()
     {

@@ -17,9 +17,9 @@ public class Murderer : MonoBehaviour
     public Transform[] anArray;
     public virtual void  Start ()
     {
-        GameObject left = GameObject.Find("GameObject");
-        createBricks = (CreateBricks) left.GetComponent("CreateBricks");
-        takeTurns = (TakeTurns) left.GetComponent("TakeTurns");
+        GameObject gameObj = GameObject.Find("GameObject");
+        createBricks = (CreateBricks) gameObj.GetComponent("CreateBricks");
+        takeTurns = (TakeTurns) gameObj.GetComponent("TakeTurns");
     }
     public virtual void  Update ()
     {

@@ -34,10 +34,10 @@ public class SingleCube : MonoBehaviour
         // Each brick gets its own push speed between -4.5 and -3.5, always along -z.
         velocitySpeed = Random.Range(-4.5f, -3.5f);
         detector = (Detector)gameObject.GetComponent("Detector");
-        GameObject aetherMeter_0 = GameObject.Find("AetherMeter");
-        aetherMeter = (AetherMeter)aetherMeter_0.GetComponent("AetherMeter");
-        GameObject gameObj = GameObject.Find("FLValue");
-        fearLove = (FearLove)gameObj.GetComponent("FearLove");
+        GameObject aetherMeterObject = GameObject.Find("AetherMeter");
+        aetherMeter = (AetherMeter)aetherMeterObject.GetComponent("AetherMeter");
+        GameObject fLove = GameObject.Find("FLValue");
+        fearLove = (FearLove)fLove.GetComponent("FearLove");
     }
 
     /// <summary>

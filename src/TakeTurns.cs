@@ -29,10 +29,10 @@ public class TakeTurns : MonoBehaviour
         fL = GameObject.Find("FLValue");
         fearLove = (FearLove)fL.GetComponent("FearLove");
         fO = GameObject.Find("FearLove");
-        GameObject aetherMeter_0 = GameObject.Find("AetherMeter");
-        aetherMeter = (AetherMeter)aetherMeter_0.GetComponent("AetherMeter");
-        GameObject ground_1 = GameObject.Find("Ground");
-        fallenVoxels = (FallenVoxels)ground_1.GetComponent("FallenVoxels");
+        GameObject aetherMeterObject = GameObject.Find("AetherMeter");
+        aetherMeter = (AetherMeter)aetherMeterObject.GetComponent("AetherMeter");
+        GameObject ground = GameObject.Find("Ground");
+        fallenVoxels = (FallenVoxels)ground.GetComponent("FallenVoxels");
     }
 
     public void FixedUpdate()
