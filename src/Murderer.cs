@@ -65,26 +65,24 @@ public class Murderer : MonoBehaviour
         bool tf = false;
         if (!tf)
         {
-            for (int x = 0; x < 50; x ++)
+            for (int y = 0; y < 50; y ++)
             {
-                for (int y = 0; y < 50; y ++)
+                for (int x = 0; x < 50; x ++)
                 {
-                    // Layer 0 is skipped because only cubes above the floor can fall. The outer
-                    // loop variable x is used as the first grid index, which means the scan runs
-                    // across the array's first dimension on the inner loop.
+                    // Layer 0 is skipped because only cubes above the floor can fall.
                     for (int z = 1; z < 10; z ++)
                     {
-                        if (createBricks.globalArray[y,x,z] != null)
+                        if (createBricks.globalArray[x,y,z] != null)
                         {
-                            if (createBricks.globalArray[y,x,z].position.z != 0 && takeTurns.machineTurn && !takeTurns.playerTurn)
+                            if (createBricks.globalArray[x,y,z].position.z != 0 && takeTurns.machineTurn && !takeTurns.playerTurn)
                             {
-                                if (createBricks.globalArray[(int)createBricks.globalArray[y,x,z].position.x, (int)createBricks.globalArray[y,x,z].position.y, 0] == null)
+                                if (createBricks.globalArray[(int)createBricks.globalArray[x,y,z].position.x, (int)createBricks.globalArray[x,y,z].position.y, 0] == null)
                                 {
                                     // Every cube that hangs over an empty floor slot is put under
                                     // MovingPapa so they all descend as one. The rescan inside
                                     // runs only if parenting did not take.
-                                    createBricks.globalArray[y,x,z].parent = MovingPapa;
-                                    if (createBricks.globalArray[y,x,z].parent != MovingPapa)
+                                    createBricks.globalArray[x,y,z].parent = MovingPapa;
+                                    if (createBricks.globalArray[x,y,z].parent != MovingPapa)
                                     {
                                         for (int kY = 0; kY < 50; kY ++)
                                         {
