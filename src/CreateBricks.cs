@@ -49,73 +49,73 @@ public class CreateBricks : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		for (int i = 0; i < 5; i++)
+		for (int z = 0; z < 5; z++)
 		{
 			// Runs exactly once: j starts at highPoint1 + 2, and setting it to 0 ends the loop.
 			for (int j = this.highPoint1 + 2; j == this.highPoint1 + 2; j = 0) 
 			{
-				for (int k = 1; k < 4; k++)
+				for (int x = 1; x < 4; x++)
 				{
-					GameObject gameObject1 = new GameObject("Clicker");
-					gameObject1.AddComponent("BoxCollider");
-					gameObject1.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject1.collider, "size", new Vector3(1, 0.05F, 1));
+					GameObject clicker = new GameObject("Clicker");
+					clicker.AddComponent("BoxCollider");
+					clicker.AddComponent("Clicker");
+					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
 					// y = highPoint1 + 2 - 1.5 = 7.5, the top face of the cube at y = 7.
-					gameObject1.transform.position = new Vector3(k, j - 1.5F, i);
+					clicker.transform.position = new Vector3(x, j - 1.5F, z);
 				}
-				for (int l = 11; l < 14; l++)
+				for (int x = 11; x < 14; x++)
 				{
-					GameObject gameObject2 = new GameObject("Clicker");
-					gameObject2.AddComponent("BoxCollider");
-					gameObject2.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject2.collider, "size", new Vector3(1, 0.05F, 1));
-					gameObject2.transform.position = new Vector3(l, j - 1.5F, i);
+					GameObject clicker = new GameObject("Clicker");
+					clicker.AddComponent("BoxCollider");
+					clicker.AddComponent("Clicker");
+					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+					clicker.transform.position = new Vector3(x, j - 1.5F, z);
 				}
 			}
 			// Single pass as above; the pad lands at 10 + 2 - 1.5 = 10.5, atop the middle wall.
 			for (int m = this.highPoint2 + 2; m == this.highPoint2 + 2; m = 0) 
 			{
-				for (int n = 4; n < 11; n++)
+				for (int x = 4; x < 11; x++)
 				{
-					GameObject gameObject3 = new GameObject("Clicker");
-					gameObject3.AddComponent("BoxCollider");
-					gameObject3.AddComponent("Clicker");
-					RuntimeServices.SetProperty(gameObject3.collider, "size", new Vector3(1, 0.05F, 1));
-					gameObject3.transform.position = new Vector3(n, m - 1.5F, i);
+					GameObject clicker = new GameObject("Clicker");
+					clicker.AddComponent("BoxCollider");
+					clicker.AddComponent("Clicker");
+					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+					clicker.transform.position = new Vector3(x, m - 1.5F, z);
 				}
 			}
-			for (int i1 = 1; i1 < this.highPoint1 + 1; i1++)
+			for (int y = 1; y < this.highPoint1 + 1; y++)
 			{
-				for (int j1 = 1; j1 < 4; j1++)
+				for (int x = 1; x < 4; x++)
 				{
 					// Grey shade is random in 150..225 of 255, so plain cubes vary slightly.
-					GameObject gameObject4 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float1 = UnityEngine.Random.Range(150F, 225F);
-					gameObject4.renderer.material.color = new Color(float1 / 255, float1 / 255, float1 / 255);
-					this.RuntimeRandom(gameObject4);
-					gameObject4.transform.position = new Vector3(j1, i1, i);
-					this.globalArray[j1, i1, i] = gameObject4.transform;
+					GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+					float grey = UnityEngine.Random.Range(150F, 225F);
+					cube.renderer.material.color = new Color(grey / 255, grey / 255, grey / 255);
+					this.RuntimeRandom(cube);
+					cube.transform.position = new Vector3(x, y, z);
+					this.globalArray[x, y, z] = cube.transform;
 				}
-				for (int k1 = 11; k1 < 14; k1++)
+				for (int x = 11; x < 14; x++)
 				{
-					GameObject gameObject5 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float2 = UnityEngine.Random.Range(150F, 225F);
-					gameObject5.renderer.material.color = new Color(float2 / 255, float2 / 255, float2 / 255);
-					this.RuntimeRandom(gameObject5);
-					gameObject5.transform.position = new Vector3(k1, i1, i);
-					this.globalArray[k1, i1, i] = gameObject5.transform;
+					GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+					float grey = UnityEngine.Random.Range(150F, 225F);
+					cube.renderer.material.color = new Color(grey / 255, grey / 255, grey / 255);
+					this.RuntimeRandom(cube);
+					cube.transform.position = new Vector3(x, y, z);
+					this.globalArray[x, y, z] = cube.transform;
 				}
 			}
-			for (int l1 = 1; l1 < this.highPoint2 + 1; l1++) 
+			for (int y = 1; y < this.highPoint2 + 1; y++) 
 			{
-				for (int m1 = 4; m1 < 11; m1++) 
+				for (int x = 4; x < 11; x++) 
 				{
-					GameObject gameObject6 = GameObject.CreatePrimitive(PrimitiveType.Cube);
-					float float3 = UnityEngine.Random.Range(150F, 225F);
-					gameObject6.renderer.material.color = new Color(float3 / 255, float3 / 255, float3 / 255);
-					this.RuntimeRandom(gameObject6);
-					gameObject6.transform.position = new Vector3(m1, l1, i);
-					this.globalArray[m1, l1, i] = gameObject6.transform;
+					GameObject cube = GameObject.CreatePrimitive(PrimitiveType.Cube);
+					float grey = UnityEngine.Random.Range(150F, 225F);
+					cube.renderer.material.color = new Color(grey / 255, grey / 255, grey / 255);
+					this.RuntimeRandom(cube);
+					cube.transform.position = new Vector3(x, y, z);
+					this.globalArray[x, y, z] = cube.transform;
 				}
 			}
 		}
