@@ -136,19 +136,19 @@ public class CreateBricks : MonoBehaviour
 	/// </summary>
 	public virtual void RandomizeVoxels()
 	{
-		int num1 = UnityEngine.Random.Range(0, 50);
-		int num2 = UnityEngine.Random.Range(0, 50);
-		int num3 = UnityEngine.Random.Range(0, 50);
-		if (this.globalArray[num1, num2, num3] == null)
+		int x = UnityEngine.Random.Range(0, 50);
+		int y = UnityEngine.Random.Range(0, 50);
+		int z = UnityEngine.Random.Range(0, 50);
+		if (this.globalArray[x, y, z] == null)
 		{
-			num1 = UnityEngine.Random.Range(0, 50);
-			num2 = UnityEngine.Random.Range(0, 50);
-			num3 = UnityEngine.Random.Range(0, 50);
+			x = UnityEngine.Random.Range(0, 50);
+			y = UnityEngine.Random.Range(0, 50);
+			z = UnityEngine.Random.Range(0, 50);
 		}
 		else
 		{
-			this.globalArray[num1, num2, num3].gameObject.name = "Arbeiten";
-			this.globalArray[num1, num2, num3].gameObject.renderer.material.color = Color.red;
+			this.globalArray[x, y, z].gameObject.name = "Arbeiten";
+			this.globalArray[x, y, z].gameObject.renderer.material.color = Color.red;
 		}
 	}
 	
@@ -158,13 +158,13 @@ public class CreateBricks : MonoBehaviour
 	/// </summary>
 	public virtual void RuntimeRandom(object itake)
 	{
-		int num1 = UnityEngine.Random.Range(0, this.redRareness);
-		int num2 = UnityEngine.Random.Range(0, this.blueRareness);
-		int num3 = UnityEngine.Random.Range(0, this.cyanRareness);
-		int num4 = UnityEngine.Random.Range(0, this.greenRareness);
+		int redRoll = UnityEngine.Random.Range(0, this.redRareness);
+		int blueRoll = UnityEngine.Random.Range(0, this.blueRareness);
+		int cyanRoll = UnityEngine.Random.Range(0, this.cyanRareness);
+		int greenRoll = UnityEngine.Random.Range(0, this.greenRareness);
 		// Checks are independent, so a later colour overwrites an earlier one and the last match
 		// decides.
-		if (num1 == 1)
+		if (redRoll == 1)
 		{
 			Color color = Color.red;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -174,7 +174,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenRed");
 		}
-		if (num2 == 1)
+		if (blueRoll == 1)
 		{
 			Color color = Color.blue;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -183,7 +183,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenBlue");
 		}
-		if (num3 == 1)
+		if (cyanRoll == 1)
 		{
 			Color color = Color.cyan;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -192,7 +192,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenCyan");
 		}
-		if (num4 == 1)
+		if (greenRoll == 1)
 		{
 			Color color = Color.green;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -209,11 +209,11 @@ public class CreateBricks : MonoBehaviour
 	/// </summary>
 	public virtual void GenericRandom(object itake)
 	{
-		int num1 = UnityEngine.Random.Range(0, this.redRareness - 3);
-		int num2 = UnityEngine.Random.Range(0, this.blueRareness - 6);
-		int num3 = UnityEngine.Random.Range(0, this.cyanRareness - 10);
-		int num4 = UnityEngine.Random.Range(0, this.greenRareness - 25);
-		if (num1 == 1)
+		int redRoll = UnityEngine.Random.Range(0, this.redRareness - 3);
+		int blueRoll = UnityEngine.Random.Range(0, this.blueRareness - 6);
+		int cyanRoll = UnityEngine.Random.Range(0, this.cyanRareness - 10);
+		int greenRoll = UnityEngine.Random.Range(0, this.greenRareness - 25);
+		if (redRoll == 1)
 		{
 			Color color = Color.red;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -222,7 +222,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenRed");
 		}
-		if (num2 == 1)
+		if (blueRoll == 1)
 		{
 			Color color = Color.blue;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -231,7 +231,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenBlue");
 		}
-		if (num3 == 1)
+		if (cyanRoll == 1)
 		{
 			Color color = Color.cyan;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
@@ -240,7 +240,7 @@ public class CreateBricks : MonoBehaviour
 			UnityRuntimeServices.PropagateValueTypeChanges(new UnityRuntimeServices.ValueTypeChange[]{new UnityRuntimeServices.MemberValueTypeChange(rendererValue, "material", materialValue), new UnityRuntimeServices.MemberValueTypeChange(itake, "renderer", rendererValue)});
 			RuntimeServices.SetProperty(itake, "name", "ArbeitenCyan");
 		}
-		if (num4 == 1)
+		if (greenRoll == 1)
 		{
 			Color color = Color.green;
 			object rendererValue = UnityRuntimeServices.GetProperty(itake, "renderer");
