@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Energy spent one unit per placed cube; NewValue clamps aetherCurrent to the range 0..aetherMax.
@@ -36,7 +34,7 @@ public class AetherMeter : MonoBehaviour
 	/// </summary>
 	public virtual void ShowValue()
 	{
-		((TextMesh)this.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(((TextMesh)this.GetComponent(typeof(TextMesh))).text, this.aetherCurrent.ToString()), " of "), this.aetherMax.ToString());
+		((TextMesh)this.GetComponent(typeof(TextMesh))).text = ((TextMesh)this.GetComponent(typeof(TextMesh))).text + this.aetherCurrent.ToString() + " of " + this.aetherMax.ToString();
 	}
 	
 	/// <summary>
@@ -53,7 +51,7 @@ public class AetherMeter : MonoBehaviour
 		{
 			this.aetherCurrent = this.aetherMax;
 		}
-		((TextMesh)this.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("Æther: ", this.aetherCurrent.ToString()), " of "), this.aetherMax.ToString());
+		((TextMesh)this.GetComponent(typeof(TextMesh))).text = "Æther: " + this.aetherCurrent.ToString() + " of " + this.aetherMax.ToString();
 	}
 	
 	public virtual void Main()

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// A thin invisible collider sitting half a unit above a cube; clicking it places a new cube there
@@ -86,7 +84,7 @@ public class Clicker : MonoBehaviour
 			clicker.AddComponent("BoxCollider");
 			clicker.AddComponent("Clicker");
 			// Collider is 1 by 0.05 by 1, a flat pad on the cube's top face.
-			RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+			((BoxCollider)clicker.collider).size = new Vector3(1, 0.05F, 1);
 			clicker.transform.position = new Vector3(cube.transform.position.x, cube.transform.position.y + 0.5F, cube.transform.position.z);
 			this.aetherMeter.aetherCurrent = this.aetherMeter.aetherCurrent - 1;
 			this.aetherMeter.NewValue();

@@ -59,7 +59,7 @@ public class CreateBricks : MonoBehaviour
 					GameObject clicker = new GameObject("Clicker");
 					clicker.AddComponent("BoxCollider");
 					clicker.AddComponent("Clicker");
-					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+					((BoxCollider)clicker.collider).size = new Vector3(1, 0.05F, 1);
 					// y = highPoint1 + 2 - 1.5 = 7.5, the top face of the cube at y = 7.
 					clicker.transform.position = new Vector3(x, j - 1.5F, z);
 				}
@@ -68,7 +68,7 @@ public class CreateBricks : MonoBehaviour
 					GameObject clicker = new GameObject("Clicker");
 					clicker.AddComponent("BoxCollider");
 					clicker.AddComponent("Clicker");
-					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+					((BoxCollider)clicker.collider).size = new Vector3(1, 0.05F, 1);
 					clicker.transform.position = new Vector3(x, j - 1.5F, z);
 				}
 			}
@@ -80,7 +80,7 @@ public class CreateBricks : MonoBehaviour
 					GameObject clicker = new GameObject("Clicker");
 					clicker.AddComponent("BoxCollider");
 					clicker.AddComponent("Clicker");
-					RuntimeServices.SetProperty(clicker.collider, "size", new Vector3(1, 0.05F, 1));
+					((BoxCollider)clicker.collider).size = new Vector3(1, 0.05F, 1);
 					clicker.transform.position = new Vector3(x, m - 1.5F, z);
 				}
 			}

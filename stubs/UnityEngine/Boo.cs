@@ -1,5 +1,5 @@
-// Stand-in for Boo's runtime library (Boo.Lang.Runtime), which no registry serves: the two calls
-// that the compiled scripts make, joining strings and setting a member by its name.
+// Stand-in for Boo's runtime library (Boo.Lang.Runtime), which no registry serves: the one call
+// that the compiled scripts make, setting a member by its name.
 using System;
 using System.Reflection;
 
@@ -7,11 +7,6 @@ namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
 	{
-		public static string op_Addition(string lhs, string rhs)
-		{
-			return lhs + rhs;
-		}
-
 		/// <summary>
 		/// Sets the public property or field of that name on the target's runtime type.
 		/// </summary>
