@@ -90,8 +90,8 @@ public class SingleCube : MonoBehaviour
     /// </summary>
     public void OnMouseUpAsButton()
     {
-        // Only energy above zero is checked before the cost is taken, so the balance can go
-        // negative. With 1 left, a green brick leaves -4.
+        // Only energy above zero is checked before the cost is taken; NewValue then clamps the
+        // balance at 0.
         if (takeTurns.playerTurn && !takeTurns.machineTurn && !detector.hasCollided && aetherMeter.aetherCurrent > 0 && createBricks.okPlay && !takeTurns.defeat)
         {
             // The brick has no Rigidbody until it is clicked. The mass and interpolation can only
